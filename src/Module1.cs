@@ -33,7 +33,7 @@ internal partial class Module1
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_unlock")]
     [SuppressUnmanagedCodeSecurity]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    public static extern void _unlock(int _File);
+    public static extern void _unlock(int lockNumber);
 
     [FixedAddressValueType]
     internal static double csq;
@@ -56,7 +56,7 @@ internal partial class Module1
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_lock")]
     [SuppressUnmanagedCodeSecurity]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    public static extern void _lock(int _File);
+    public static extern void _lock(int lockNumber);
 
     /// <summary>
     /// This size and the begin and end pointers below describe one list of exit callbacks for this
@@ -641,11 +641,11 @@ internal partial class Module1
     /// </summary>
     [DllImport("msvcm80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "?ThrowModuleLoadException@<CrtImplementationDetails>@@YAXP$AAVString@System@@P$AAVException@3@@Z", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void hja(string p0, Exception p1);
+    public static extern void hja(string message, Exception innerException);
 
     [DllImport("msvcm80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "?ThrowModuleLoadException@<CrtImplementationDetails>@@YAXP$AAVString@System@@@Z", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void hja(string p0);
+    public static extern void hja(string message);
 
     [DllImport("msvcm80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "?DoDllLanguageSupportValidation@<CrtImplementationDetails>@@YAXXZ", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
@@ -656,25 +656,25 @@ internal partial class Module1
     /// </summary>
     [DllImport("msvcm80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "?ThrowNestedModuleLoadException@<CrtImplementationDetails>@@YAXP$AAVException@System@@0@Z", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void hjc(Exception p0, Exception p1);
+    public static extern void hjc(Exception innerException, Exception nestedException);
 
     /// <summary>
     /// Registers a handler that runs when the module is uninitialized.
     /// </summary>
     [DllImport("msvcm80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "?RegisterModuleUninitializer@<CrtImplementationDetails>@@YAXP$AAVEventHandler@System@@@Z", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void hjd(EventHandler p0);
+    public static extern void hjd(EventHandler handler);
 
     [DllImport("KERNEL32.dll", EntryPoint = "ReleaseActCtx", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void ReleaseActCtx(void* p0);
+    public static extern unsafe void ReleaseActCtx(void* actCtx);
 
     /// <summary>
     /// The second argument is the cookie from ActivateActCtx, not the context handle.
     /// </summary>
     [DllImport("KERNEL32.dll", EntryPoint = "DeactivateActCtx", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int DeactivateActCtx(uint p0, uint p1);
+    public static extern int DeactivateActCtx(uint flags, uint cookie);
 
     /// <summary>
     /// Returns -1 when the time is not available. With this runtime a tick is a millisecond, so a
@@ -686,7 +686,7 @@ internal partial class Module1
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__AdjustPointer", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* __AdjustPointer(void* p0, PMD* p1);
+    public static extern unsafe void* __AdjustPointer(void* pointer, PMD* displacements);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_inconsistency@@YAXXZ", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
@@ -694,7 +694,7 @@ internal partial class Module1
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_IsExceptionObjectToBeDestroyed", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _IsExceptionObjectToBeDestroyed(void* p0);
+    public static extern unsafe int _IsExceptionObjectToBeDestroyed(void* exceptionObject);
 
     /// <summary>
     /// Never returns.
@@ -708,7 +708,7 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_ValidateRead@@YAHPBXI@Z", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _ValidateRead(void* p0, uint p1);
+    public static extern unsafe int _ValidateRead(void* data, uint size);
 
     /// <summary>
     /// On success the cookie written through the second argument is the value DeactivateActCtx
@@ -717,7 +717,7 @@ internal partial class Module1
     /// </summary>
     [DllImport("KERNEL32.dll", EntryPoint = "ActivateActCtx", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ActivateActCtx(void* p0, uint* p1);
+    public static extern unsafe int ActivateActCtx(void* actCtx, uint* cookie);
 
     /// <summary>
     /// Failure is reported as INVALID_HANDLE_VALUE (-1), not null. The handle returned here must be
@@ -725,11 +725,11 @@ internal partial class Module1
     /// </summary>
     [DllImport("KERNEL32.dll", EntryPoint = "CreateActCtxW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* CreateActCtxW(tagACTCTXW* p0);
+    public static extern unsafe void* CreateActCtxW(tagACTCTXW* actCtx);
 
     [DllImport("KERNEL32.dll", EntryPoint = "GetModuleHandleW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HINSTANCE__* GetModuleHandleW(char* p0);
+    public static extern unsafe HINSTANCE__* GetModuleHandleW(char* moduleName);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_getptd", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
@@ -740,33 +740,33 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_CreateFrameInfo", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe FrameInfo* _CreateFrameInfo(FrameInfo* p0, void* p1);
+    public static extern unsafe FrameInfo* _CreateFrameInfo(FrameInfo* frameInfo, void* exceptionObject);
 
     /// <summary>
     /// Only the sign of the result has meaning, not its size. The same holds for memcmp.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strcmp", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int strcmp(sbyte* p0, sbyte* p1);
+    public static extern unsafe int strcmp(sbyte* string1, sbyte* string2);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "?_ValidateWrite@@YAHPAXI@Z", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _ValidateWrite(void* p0, uint p1);
+    public static extern unsafe int _ValidateWrite(void* data, uint size);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_FindAndUnlinkFrame", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void _FindAndUnlinkFrame(FrameInfo* p0);
+    public static extern unsafe void _FindAndUnlinkFrame(FrameInfo* frameInfo);
 
     /// <summary>
     /// Source and destination may overlap.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* memmove(void* p0, void* p1, uint p2);
+    public static extern unsafe void* memmove(void* destination, void* source, uint count);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__FrameUnwindFilter", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+    public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
 
     /// <summary>
     /// Only pointers from the runtime's operator new may be passed here. Blocks from malloc or
@@ -774,7 +774,7 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "??3@YAXPAX@Z", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void delete(void* p0);
+    public static extern unsafe void delete(void* block);
 
     /// <summary>
     /// The second argument is the size of the destination in bytes, counting the terminator.
@@ -782,30 +782,30 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strcpy_s", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int strcpy_s(sbyte* p0, uint p1, sbyte* p2);
+    public static extern unsafe int strcpy_s(sbyte* destination, uint destinationSize, sbyte* source);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__unDNameHelper", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* __unDNameHelper(sbyte* p0, sbyte* p1, int p2, ushort p3);
+    public static extern unsafe void* __unDNameHelper(sbyte* buffer, sbyte* name, int bufferLength, ushort flags);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strlen", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint strlen(sbyte* p0);
+    public static extern unsafe uint strlen(sbyte* text);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "malloc", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* malloc(uint p0);
+    public static extern unsafe void* malloc(uint size);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "free", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void free(void* p0);
+    public static extern unsafe void free(void* block);
 
     /// <summary>
     /// Never returns.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_invoke_watson", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void _invoke_watson(char* p0, char* p1, char* p2, uint p3, uint p4);
+    public static extern unsafe void _invoke_watson(char* expression, char* function, char* file, uint line, uint reserved);
 
     /// <summary>
     /// Gives no error report. Input that does not start with a number yields 0, which looks the
@@ -813,21 +813,21 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "atoi", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int atoi(sbyte* p0);
+    public static extern unsafe int atoi(sbyte* text);
 
     /// <summary>
     /// Returns null when the second string is absent, otherwise a pointer into the first string.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strstr", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* hje(sbyte* p0, sbyte* p1);
+    public static extern unsafe sbyte* hje(sbyte* text, sbyte* substring);
 
     /// <summary>
     /// Runs the registered exit handlers and flushes open streams, and never returns.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "exit", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void exit(int p0);
+    public static extern void exit(int status);
 
     /// <summary>
     /// On failure this returns null and leaves the old block allocated. The old pointer has to be
@@ -835,7 +835,7 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "realloc", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* realloc(void* p0, uint p1);
+    public static extern unsafe void* realloc(void* block, uint size);
 
     /// <summary>
     /// Returns the array of standard streams: index 0 is stdin, 1 is stdout and 2 is stderr.
@@ -851,30 +851,30 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "isdigit", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int isdigit(int p0);
+    public static extern int isdigit(int character);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "isalpha", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int isalpha(int p0);
+    public static extern int isalpha(int character);
 
     /// <summary>
     /// Searching for 0 returns a pointer to the terminator, not null.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strchr", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* hjf(sbyte* p0, int p1);
+    public static extern unsafe sbyte* hjf(sbyte* text, int character);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_wassert", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void _wassert(char* p0, char* p1, uint p2);
+    public static extern unsafe void _wassert(char* message, char* file, uint line);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "isspace", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int isspace(int p0);
+    public static extern int isspace(int character);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fclose", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int fclose(_iobuf* p0);
+    public static extern unsafe int fclose(_iobuf* stream);
 
     /// <summary>
     /// The returned string belongs to the runtime and must not be freed. It is null when the
@@ -882,14 +882,14 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "getenv", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* getenv(sbyte* p0);
+    public static extern unsafe sbyte* getenv(sbyte* name);
 
     /// <summary>
     /// Returns null when the file cannot be opened.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fopen", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
+    public static extern unsafe _iobuf* fopen(sbyte* path, sbyte* mode);
 
     /// <summary>
     /// Returns 0 when the access mode is allowed and -1 otherwise. Mode 0 tests existence, 2 write,
@@ -897,11 +897,11 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_access", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _access(sbyte* p0, int p1);
+    public static extern unsafe int _access(sbyte* path, int mode);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memcmp", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int memcmp(void* p0, void* p1, uint p2);
+    public static extern unsafe int memcmp(void* buffer1, void* buffer2, uint count);
 
     /// <summary>
     /// Returns an int so that EOF (-1) stays distinct from the byte 0xFF. Narrowing the result
@@ -909,7 +909,7 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fgetc", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int fgetc(_iobuf* p0);
+    public static extern unsafe int fgetc(_iobuf* stream);
 
     /// <summary>
     /// This only turns true after a read has already failed at the end, so it cannot be used to
@@ -917,14 +917,14 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "feof", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int feof(_iobuf* p0);
+    public static extern unsafe int feof(_iobuf* stream);
 
     /// <summary>
     /// Returns EOF on a write error.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fputc", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int fputc(int p0, _iobuf* p1);
+    public static extern unsafe int fputc(int character, _iobuf* stream);
 
     /// <summary>
     /// The first argument receives the number of bytes converted, counting the terminator. The
@@ -932,36 +932,36 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "wcstombs_s", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int wcstombs_s(uint* p0, sbyte* p1, uint p2, char* p3, uint p4);
+    public static extern unsafe int wcstombs_s(uint* converted, sbyte* destination, uint destinationSize, char* source, uint count);
 
     /// <summary>
     /// The copy comes from the runtime heap and must be released with free, not delete.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_strdup", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* strdup(sbyte* p0);
+    public static extern unsafe sbyte* strdup(sbyte* text);
 
     /// <summary>
     /// Returns the previous mode, or -1 on failure.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_setmode", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int _setmode(int p0, int p1);
+    public static extern int _setmode(int fd, int mode);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_fileno", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _fileno(_iobuf* p0);
+    public static extern unsafe int _fileno(_iobuf* stream);
 
     /// <summary>
     /// A null second argument sets both times to the current time. A result of 0 means success.
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_utime64", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _utime64(sbyte* p0, __utimbuf64* p1);
+    public static extern unsafe int _utime64(sbyte* path, __utimbuf64* times);
 
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fflush", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int fflush(_iobuf* p0);
+    public static extern unsafe int fflush(_iobuf* stream);
 
     /// <summary>
     /// Times are 64-bit, but the size field is 32-bit, so it cannot hold the size of a file of 2
@@ -969,7 +969,7 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_fstat64i32", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _fstat64i32(int p0, _stat64i32* p1);
+    public static extern unsafe int _fstat64i32(int fd, _stat64i32* buffer);
 
     /// <summary>
     /// Returns -1 when the output does not fit, and in that case leaves no terminator. With a
@@ -978,5 +978,5 @@ internal partial class Module1
     /// </summary>
     [DllImport("MSVCR80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_vsnprintf", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _vsnprintf(sbyte* p0, uint p1, sbyte* p2, ArgIterator p3);
+    public static extern unsafe int _vsnprintf(sbyte* buffer, uint count, sbyte* format, ArgIterator arguments);
 }
